@@ -74,8 +74,8 @@ public class BgController : MonoBehaviour
         // Wraps to the first picture after the last, e.g. with 3 pictures, index 2 becomes 3, then
         // 0. The index is advanced before saving, so the saved value is the picture shown.
         bgCount = bgCount%bgs.Length;
-        data["bgCount"] = (int)bgCount;
-        data["removeAds"] = (bool)removeAds;
+        data["bgCount"] = bgCount;
+        data["removeAds"] = removeAds;
        
         string path = Application.persistentDataPath + "/" +nameOfSaveData+ ".uml"; //Path our to save data
 
@@ -90,8 +90,8 @@ public class BgController : MonoBehaviour
     /// </summary>
     public void saveAdData() {
         SaveData data = new SaveData(); //Create new save data file
-        data["bgCount"] = (int)bgCount;
-        data["removeAds"] = (bool)removeAds;
+        data["bgCount"] = bgCount;
+        data["removeAds"] = removeAds;
         string path = Application.persistentDataPath + "/" +nameOfSaveData+ ".uml"; //Path our to save data
         data.Save(path); //Saving data in directory
     }
